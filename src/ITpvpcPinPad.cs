@@ -1,4 +1,5 @@
 namespace AXTPVPCPINPADWSLib {
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     
     
@@ -127,59 +128,74 @@ namespace AXTPVPCPINPADWSLib {
     [ComSourceInterfacesAttribute("AXTPVPCPINPADWSLib._ITpvpcPinPadEvents\0\0")]
     public class TpvpcPinPadClass : ITpvpcPinPad, TpvpcPinPad, _ITpvpcPinPadEvents_Event {
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(2)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataPeticionOperacion([InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstImporte, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstMoneda, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstFactura, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstTipoOperacion, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstOpcionesPago);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(3)]
         public virtual extern int EstableceDatosComercio([InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstNumComercio, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstNumTerminal, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstClaveDeFirma, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstURLWsdl);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(4)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string RecuperaUltimoError();
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(5)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataPeticionOperacionDCC([InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstImporte, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstMoneda, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstFactura, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstTipoOperacion, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstCodigoDivisa);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(6)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataComunicacionContable([InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstRTSOperacion, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstPedidoBase, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstFactura, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstImporte, [InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstTipo);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(7)]
         public virtual extern int EstConfiguracionPuerto([InAttribute()][MarshalAs(UnmanagedType.BStr)] string bstParametros);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(21)]
         public virtual extern void CierraPuerto();
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(26)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string EnviarMsgDirecto([MarshalAs(UnmanagedType.BStr)] string bstMsgHexa, int bEsperaRespuesta);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(29)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataPeticionPagoAplazado([MarshalAs(UnmanagedType.BStr)] string bstCodigoPlazo);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(36)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataPeticionOperExt([MarshalAs(UnmanagedType.BStr)] string bstNumPed, [MarshalAs(UnmanagedType.BStr)] string bstImporte, [MarshalAs(UnmanagedType.BStr)] string bstMoneda, [MarshalAs(UnmanagedType.BStr)] string bstFactura, [MarshalAs(UnmanagedType.BStr)] string bstTipoOperacion, [MarshalAs(UnmanagedType.BStr)] string bstOpcionesPago);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(37)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataComunicacionContableExt([MarshalAs(UnmanagedType.BStr)] string bstNumPed, [MarshalAs(UnmanagedType.BStr)] string bstRTSOperacion, [MarshalAs(UnmanagedType.BStr)] string bstPedidoBase, [MarshalAs(UnmanagedType.BStr)] string bstFactura, [MarshalAs(UnmanagedType.BStr)] string bstImporte, [MarshalAs(UnmanagedType.BStr)] string bstTipo);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(39)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataDevolucionConLectura([MarshalAs(UnmanagedType.BStr)] string bstImporte, [MarshalAs(UnmanagedType.BStr)] string bstMoneda, [MarshalAs(UnmanagedType.BStr)] string bstFactura, [MarshalAs(UnmanagedType.BStr)] string bstPedidoBase, [MarshalAs(UnmanagedType.BStr)] string bstIdRts);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(40)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataDevolucionConLecturaExt([MarshalAs(UnmanagedType.BStr)] string bstNumPed, [MarshalAs(UnmanagedType.BStr)] string bstImporte, [MarshalAs(UnmanagedType.BStr)] string bstMoneda, [MarshalAs(UnmanagedType.BStr)] string bstFactura, [MarshalAs(UnmanagedType.BStr)] string bstPedidoBase, [MarshalAs(UnmanagedType.BStr)] string bstIdRts);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(41)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ContPeticionOperacion(int bAceptar);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(43)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ValidaConfPinPad();
@@ -187,8 +203,35 @@ namespace AXTPVPCPINPADWSLib {
         /// <summary>
         /// Reads the card tracks and returns them as a string.
         /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispIdAttribute(45)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string TrataPeticionLecturaPistas();
+
+        public virtual extern event _ITpvpcPinPadEvents_EsperandoTarjetaEventHandler EsperandoTarjeta;
+        public virtual extern event _ITpvpcPinPadEvents_CargandoClavesEventHandler CargandoClaves;
+        public virtual extern event _ITpvpcPinPadEvents_FinTransaccionEventHandler FinTransaccion;
+        public virtual extern event _ITpvpcPinPadEvents_TarjetaLeidaEventHandler TarjetaLeida;
+        public virtual extern event _ITpvpcPinPadEvents_ErrorTransaccionEventHandler ErrorTransaccion;
+        public virtual extern event _ITpvpcPinPadEvents_HayDccEventHandler HayDcc;
+        public virtual extern event _ITpvpcPinPadEvents_HayOpcionesPagoEventHandler HayOpcionesPago;
+        public virtual extern event _ITpvpcPinPadEvents_HayDccPinPadEventHandler HayDccPinPad;
+        public virtual extern event _ITpvpcPinPadEvents_DivisaSeleccionadaEventHandler DivisaSeleccionada;
+        public virtual extern event _ITpvpcPinPadEvents_HayFirmaEventHandler HayFirma;
+        public virtual extern event _ITpvpcPinPadEvents_HayPinOnLineEventHandler HayPinOnLine;
+    }
+}
+
+namespace AXTPVPCPINPADWSLib {
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// Coclass interface: `new TpvpcPinPad()` creates a TpvpcPinPadClass.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("5BA8FED4-A72A-4F8B-B7AC-00A15B60D420")]
+    [CoClassAttribute(typeof(TpvpcPinPadClass))]
+    public interface TpvpcPinPad : ITpvpcPinPad, _ITpvpcPinPadEvents_Event {
     }
 }

@@ -179,3 +179,48 @@ namespace AXTPVPCPINPADWSLib
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _IPinPadIEEvents_HayPinOnLineEventHandler();
 }
+namespace AXTPVPCPINPADWSLib
+{
+    /// <summary>
+    /// Managed view of _IPinPadIEEvents as .NET events; its provider turns each subscription into
+    /// a connection point advise.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_IPinPadIEEvents), typeof(_IPinPadIEEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IPinPadIEEvents_Event
+    {
+        event _IPinPadIEEvents_ErrorEventHandler Error;
+        event _IPinPadIEEvents_EsperandoTarjetaEventHandler EsperandoTarjeta;
+        event _IPinPadIEEvents_LecturaOKEventHandler LecturaOK;
+        event _IPinPadIEEvents_CanceladaOKEventHandler CanceladaOK;
+        event _IPinPadIEEvents_CargandoClavesEventHandler CargandoClaves;
+        event _IPinPadIEEvents_InicializadoEventHandler Inicializado;
+        event _IPinPadIEEvents_FinTransaccionEventHandler FinTransaccion;
+        event _IPinPadIEEvents_ErrorTransaccionEventHandler ErrorTransaccion;
+        event _IPinPadIEEvents_HayDccEventHandler HayDcc;
+        event _IPinPadIEEvents_SesionInvalidaEventHandler SesionInvalida;
+        event _IPinPadIEEvents_HayOpcionesPagoEventHandler HayOpcionesPago;
+        event _IPinPadIEEvents_HayDccPinPadEventHandler HayDccPinPad;
+        event _IPinPadIEEvents_DivisaSeleccionadaEventHandler DivisaSeleccionada;
+        event _IPinPadIEEvents_HayFirmaEventHandler HayFirma;
+        event _IPinPadIEEvents_HayPinOnLineEventHandler HayPinOnLine;
+    }
+    /// <summary>
+    /// Managed view of _ITpvpcPinPadEvents as .NET events.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _ITpvpcPinPadEvents_Event
+    {
+        event _ITpvpcPinPadEvents_EsperandoTarjetaEventHandler EsperandoTarjeta;
+        event _ITpvpcPinPadEvents_CargandoClavesEventHandler CargandoClaves;
+        event _ITpvpcPinPadEvents_FinTransaccionEventHandler FinTransaccion;
+        event _ITpvpcPinPadEvents_TarjetaLeidaEventHandler TarjetaLeida;
+        event _ITpvpcPinPadEvents_ErrorTransaccionEventHandler ErrorTransaccion;
+        event _ITpvpcPinPadEvents_HayDccEventHandler HayDcc;
+        event _ITpvpcPinPadEvents_HayOpcionesPagoEventHandler HayOpcionesPago;
+        event _ITpvpcPinPadEvents_HayDccPinPadEventHandler HayDccPinPad;
+        event _ITpvpcPinPadEvents_DivisaSeleccionadaEventHandler DivisaSeleccionada;
+        event _ITpvpcPinPadEvents_HayFirmaEventHandler HayFirma;
+        event _ITpvpcPinPadEvents_HayPinOnLineEventHandler HayPinOnLine;
+    }
+}
