@@ -2,6 +2,7 @@
 namespace AXTPVPCPINPADWSLib.Example
 {
     using System;
+    using System.Runtime.InteropServices;
     using AXTPVPCPINPADWSLib;
     using AXTPVPCPINPADWSLib.Stubs;
 
@@ -13,14 +14,22 @@ namespace AXTPVPCPINPADWSLib.Example
             ComponentRegistration.Register();
 
             TpvpcPinPadClass pinpad = new TpvpcPinPadClass();
-            int estado = pinpad.EstableceDatosComercio("", "1", "clave", "https://127.0.0.1/wsdl");
+
+            // Mono does not act on ComEventInterfaceAttribute, so `pinpad.FinTransaccion += ...`
+            // cannot work here: create the event provider the attribute names, as .NET does.
+            ComEventInterfaceAttribute eventos = (ComEventInterfaceAttribute)typeof(_ITpvpcPinPadEvents_Event).GetCustomAttributes(typeof(ComEventInterfaceAttribute), false)[0];
+            _ITpvpcPinPadEvents_Event pinpadEvents = (_ITpvpcPinPadEvents_Event)Activator.CreateInstance(eventos.EventProvider, pinpad);
+            pinpadEvents.FinTransaccion += () => Console.WriteLine("Event: FinTransaccion");
+
+            int estado = pinpad.EstableceDatosComercio("", "1", "clave", "https://localhost/wsdl");
             Console.WriteLine("Merchant data without merchant number: " + estado + ", " + pinpad.RecuperaUltimoError());
 
-            Console.WriteLine("Merchant data: " + pinpad.EstableceDatosComercio("999008881", "1", "clave", "https://127.0.0.1/wsdl"));
+            Console.WriteLine("Merchant data: " + pinpad.EstableceDatosComercio("999008881", "1", "clave", "https://localhost/wsdl"));
             Console.WriteLine("Port: " + pinpad.EstConfiguracionPuerto("COM1:9600,N,8,1"));
             Console.WriteLine("Payment: " + pinpad.TrataPeticionOperacion("12.50", "978", "F-2026-0001", "PAGO", ""));
             Console.WriteLine("Refund: " + pinpad.TrataDevolucionConLectura("12.50", "978", "F-2026-0002", "F-2026-0001", "RTS-1"));
             pinpad.CierraPuerto();
+            ((IDisposable)pinpadEvents).Dispose();
         }
     }
 }

@@ -206,8 +206,10 @@ namespace AXTPVPCPINPADWSLib
         event _IPinPadIEEvents_HayPinOnLineEventHandler HayPinOnLine;
     }
     /// <summary>
-    /// Managed view of _ITpvpcPinPadEvents as .NET events.
+    /// Managed view of _ITpvpcPinPadEvents as .NET events; its provider turns each subscription
+    /// into a connection point advise.
     /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ITpvpcPinPadEvents), typeof(_ITpvpcPinPadEvents_EventProvider))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public interface _ITpvpcPinPadEvents_Event
     {

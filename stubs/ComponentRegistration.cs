@@ -1,6 +1,6 @@
 // Stand-in for installing the card-payment component: registers the stand-in classes' factories
 // with the COM activation stand-in (libole32.so) under the CLSIDs of the interop classes, so that
-// `new TpvpcPinPadClass()` creates a TpvpcPinPadStandIn.
+// `new TpvpcPinPadClass()` creates a TpvpcPinPadStandIn and `new PinPadIEClass()` a PinPadIEStandIn.
 namespace AXTPVPCPINPADWSLib.Stubs
 {
     using System;
@@ -23,6 +23,7 @@ namespace AXTPVPCPINPADWSLib.Stubs
                     return;
                 }
                 RegisterClass(typeof(TpvpcPinPadClass).GUID, () => new TpvpcPinPadStandIn());
+                RegisterClass(typeof(PinPadIEClass).GUID, () => new PinPadIEStandIn());
                 registered = true;
             }
         }

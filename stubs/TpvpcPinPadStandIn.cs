@@ -1,7 +1,9 @@
 // Stand-in for the card-payment component's payment engine, the COM object behind
 // TpvpcPinPadClass. There is no terminal and no payment server: each call checks what the
 // caller set up before it and answers with a text built from the arguments it received, in
-// their order, so a caller sees every argument arrive in its place.
+// their order, so a caller sees every argument arrive in its place. It raises its events on
+// _ITpvpcPinPadEvents: EsperandoTarjeta and TarjetaLeida when it reads the card, FinTransaccion
+// when an operation ends, HayDcc when a currency conversion waits, ErrorTransaccion on a failure.
 namespace AXTPVPCPINPADWSLib.Stubs
 {
     using System.Collections.Generic;
@@ -9,13 +11,17 @@ namespace AXTPVPCPINPADWSLib.Stubs
 
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class TpvpcPinPadStandIn : ITpvpcPinPad
+    public sealed class TpvpcPinPadStandIn : ConnectionPointContainerStandIn, ITpvpcPinPad
     {
         private string comercio;
         private string terminal;
         private string puerto;
         private string ultimoError = "";
         private string dccPendiente;
+
+        public TpvpcPinPadStandIn() : base(typeof(_ITpvpcPinPadEvents))
+        {
+        }
 
         public int EstableceDatosComercio(string bstNumComercio, string bstNumTerminal, string bstClaveDeFirma, string bstURLWsdl)
         {
@@ -81,6 +87,7 @@ namespace AXTPVPCPINPADWSLib.Stubs
             }
             LeeTarjeta();
             dccPendiente = Texto("TrataPeticionOperacionDCC", "bstImporte", bstImporte, "bstMoneda", bstMoneda, "bstFactura", bstFactura, "bstTipoOperacion", bstTipoOperacion, "bstCodigoDivisa", bstCodigoDivisa);
+            Raise<_ITpvpcPinPadEvents>(e => e.HayDcc());
             return "PENDIENTE;" + dccPendiente;
         }
 
@@ -92,6 +99,7 @@ namespace AXTPVPCPINPADWSLib.Stubs
             }
             string resultado = (bAceptar != 0 ? "ACEPTADA;" : "RECHAZADA;") + dccPendiente;
             dccPendiente = null;
+            Raise<_ITpvpcPinPadEvents>(e => e.FinTransaccion());
             return resultado;
         }
 
@@ -154,11 +162,14 @@ namespace AXTPVPCPINPADWSLib.Stubs
             {
                 LeeTarjeta();
             }
+            Raise<_ITpvpcPinPadEvents>(e => e.FinTransaccion());
             return "OK;" + Texto(operacion, argumentos);
         }
 
         private void LeeTarjeta()
         {
+            Raise<_ITpvpcPinPadEvents>(e => e.EsperandoTarjeta());
+            Raise<_ITpvpcPinPadEvents>(e => e.TarjetaLeida());
         }
 
         /// <summary>Null when merchant data and port are set; else the error text, recorded.</summary>
@@ -180,6 +191,7 @@ namespace AXTPVPCPINPADWSLib.Stubs
         private string Rechaza(string operacion, string motivo)
         {
             ultimoError = operacion + ": " + motivo;
+            Raise<_ITpvpcPinPadEvents>(e => e.ErrorTransaccion());
             return "ERROR;" + ultimoError;
         }
 

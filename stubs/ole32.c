@@ -4,19 +4,8 @@
  * the one registered under the CLSID. There is no registry and no other process. Built as
  * libole32.so (soname libole32.so) and copied beside the assemblies.
  */
-#include <stdint.h>
+#include "com.h"
 #include <string.h>
-
-typedef int32_t HRESULT;
-typedef struct { uint32_t Data1; uint16_t Data2, Data3; uint8_t Data4[8]; } GUID;
-
-typedef struct IUnknown IUnknown;
-typedef struct {
-    HRESULT (*QueryInterface)(IUnknown *self, const GUID *riid, void **ppv);
-    uint32_t (*AddRef)(IUnknown *self);
-    uint32_t (*Release)(IUnknown *self);
-} IUnknownVtbl;
-struct IUnknown { const IUnknownVtbl *lpVtbl; };
 
 typedef struct IClassFactory IClassFactory;
 typedef struct {
@@ -28,8 +17,6 @@ typedef struct {
 } IClassFactoryVtbl;
 struct IClassFactory { const IClassFactoryVtbl *lpVtbl; };
 
-#define S_OK ((HRESULT)0)
-#define E_OUTOFMEMORY ((HRESULT)0x8007000E)
 #define REGDB_E_CLASSNOTREG ((HRESULT)0x80040154)
 #define MAX_CLASSES 16
 

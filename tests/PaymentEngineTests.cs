@@ -1,5 +1,6 @@
 namespace AXTPVPCPINPADWSLib.Tests
 {
+    using System.Collections.Generic;
     using AXTPVPCPINPADWSLib.Stubs;
     using Xunit;
 
@@ -68,6 +69,25 @@ namespace AXTPVPCPINPADWSLib.Tests
         {
             ITpvpcPinPad through = Ready();
             Assert.Equal(pinpad.TrataPeticionOperacion("5", "978", "F2", "PAGO", ""), through.TrataPeticionOperacion("5", "978", "F2", "PAGO", ""));
+        }
+
+        [Fact]
+        public void PaymentRaisesItsEventsInOrder()
+        {
+            List<string> seen = Events.Record(Events.Provider<_ITpvpcPinPadEvents_Event>(Ready()));
+            pinpad.TrataPeticionOperacion("12.50", "978", "F1", "PAGO", "");
+            Assert.Equal(new[] { "EsperandoTarjeta", "TarjetaLeida", "FinTransaccion" }, seen);
+        }
+
+        [Fact]
+        public void CurrencyConversionAndFailureEvents()
+        {
+            List<string> seen = Events.Record(Events.Provider<_ITpvpcPinPadEvents_Event>(pinpad));
+            pinpad.TrataPeticionLecturaPistas();
+            Ready().TrataPeticionOperacionDCC("20", "978", "F3", "PAGO", "840");
+            Assert.Equal(new[] { "ErrorTransaccion", "EsperandoTarjeta", "TarjetaLeida", "HayDcc" }, seen);
+            pinpad.ContPeticionOperacion(0);
+            Assert.Equal("FinTransaccion", seen[4]);
         }
 
         [Fact]
