@@ -8,7 +8,7 @@ namespace AXTPVPCPINPADWSLib {
     /// DispIds and marshalling mirror PinPadIEClass member for member.
     /// </summary>
     [GuidAttribute("B0F02165-4243-4F3B-8181-479DC2EA9A0B")]
-    [TypeLibTypeAttribute(4160)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImportAttribute()]
     public interface IPinPadIE {
         

@@ -8,7 +8,7 @@ namespace AXTPVPCPINPADWSLib {
     /// table; renumbering or reordering silently calls a different method.
     /// </summary>
     [GuidAttribute("5BA8FED4-A72A-4F8B-B7AC-00A15B60D420")]
-    [TypeLibTypeAttribute(4160)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImportAttribute()]
     public interface ITpvpcPinPad {
     
@@ -123,7 +123,7 @@ namespace AXTPVPCPINPADWSLib {
     /// </summary>
     [ComImportAttribute()]
     [GuidAttribute("6C73FA28-C82A-4573-8B3E-632869BC72A3")]
-    [TypeLibTypeAttribute(2)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("AXTPVPCPINPADWSLib._ITpvpcPinPadEvents\0\0")]
     public class TpvpcPinPadClass : ITpvpcPinPad, TpvpcPinPad, _ITpvpcPinPadEvents_Event {

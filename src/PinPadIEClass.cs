@@ -10,7 +10,7 @@ namespace AXTPVPCPINPADWSLib {
     /// </summary>
     [ComImportAttribute()]
     [GuidAttribute("F2F95F96-1EE9-45FD-9F74-6DF23B7A02EE")]
-    [TypeLibTypeAttribute(2)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("AXTPVPCPINPADWSLib._IPinPadIEEvents\0\0")]
     public class PinPadIEClass : IPinPadIE, PinPadIE, _IPinPadIEEvents_Event {
