@@ -4,7 +4,8 @@ namespace AXTPVPCPINPADWSLib
 {
     using System;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;using System.Collections;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Collections;
     internal sealed partial class _IPinPadIEEvents_EventProvider : AXTPVPCPINPADWSLib._IPinPadIEEvents_Event, IDisposable
 
     {

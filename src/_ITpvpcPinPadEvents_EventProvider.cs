@@ -4,7 +4,8 @@ namespace AXTPVPCPINPADWSLib
 {
     using System;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;using System.Collections;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Collections;
     /// <summary>
     /// Event provider of _ITpvpcPinPadEvents_Event, on the same scheme as
     /// _IPinPadIEEvents_EventProvider: one sink and cookie per handler, Init on the first add,
