@@ -44,8 +44,8 @@ namespace AXTPVPCPINPADWSLib {
         public _IPinPadIEEvents_HayPinOnLineEventHandler m_HayPinOnLineDelegate;
         
         /// <summary>
-        /// Starts at 0. The shown code never sets or reads it again, so any value other than 0
-        /// comes from whatever code attaches this sink.
+        /// Starts at 0. The event provider stores here the cookie that Advise returned, and
+        /// passes it to Unadvise when the handler is removed.
         /// </summary>
         public int m_dwCookie;
         
